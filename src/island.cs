@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class island : MonoBehaviour
+{
+	private bool col;
+
+	/// <summary>
+	/// On leaving any trigger, Denstorny_flag is restored to true only if this island consumed it
+	/// on entry.
+	/// </summary>
+	private void OnTriggerEnter(Collider other)
+	{
+		if (((Component)other).gameObject.tag == "DeadCollider")
+		{
+			GlobalScripts.island_flag = true;
+			if (GlobalScripts.Denstorny_flag)
+			{
+				GlobalScripts.Denstorny_flag = false;
+				col = true;
+			}
+		}
+	}
+
+	private void OnTriggerExit(Collider other)
+	{
+		GlobalScripts.Denstorny_flag = col;
+	}
+}
