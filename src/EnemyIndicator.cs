@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EnemyIndicator : MonoBehaviour
+{
+	public bool IndiCatDontShowFlag;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerFlighter : MonoBehaviour
+{
+	public GameObject ringIndicateArrow;
+}

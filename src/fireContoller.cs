@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class fireContoller : MonoBehaviour
+{
+	public void SetFailed()
+	{
+	}
+}
