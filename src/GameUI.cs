@@ -227,6 +227,7 @@ public class GameUI : MonoBehaviour
 
 	private void Update()
 	{
+		KeyboardInput();
 		// While the game is in its ready state, Logo_time counts down from 20 seconds, then
 		// GamePlay is called every frame until the state changes.
 		if ((int)GlobalScripts.gameState == 0)

@@ -5,12 +5,13 @@ public class LandBox : MonoBehaviour
 	public GameObject player;
 
 	/// <summary>
-	/// Player contact is detected here but nothing is done with it.
+	/// landingBoxFlag stays set while the Player touches the landing box.
 	/// </summary>
 	private void OnCollisionEnter(Collision collision)
 	{
 		if (collision.gameObject.tag == "Player")
 		{
+			GlobalScripts.landingBoxFlag = true;
 		}
 	}
 
@@ -18,6 +19,7 @@ public class LandBox : MonoBehaviour
 	{
 		if (collision.gameObject.tag == "Player")
 		{
+			GlobalScripts.landingBoxFlag = false;
 		}
 	}
 }

@@ -4,5 +4,6 @@ public class fireContoller : MonoBehaviour
 {
 	public void SetFailed()
 	{
+		base.gameObject.SetActive(false);
 	}
 }

@@ -24,4 +24,14 @@ public class LevelTests : GameTest
 		Assert.True(ui.otherAudioSource.isPlaying);
 		Assert.Equal(ui.typeSound, ui.otherAudioSource.clip);
 	}
+
+	[Fact]
+	public void HeldLevelKeyLoadsThatLevel()
+	{
+		StartLevel(0);
+		Input.heldKeys.Add(KeyCode.Alpha3);
+		Engine.Frame(1f / 30f);
+		Assert.Equal("Loading", Application.loadedLevelName);
+		Assert.Equal(2, GlobalScripts.CurrLevelIndex);
+	}
 }
