@@ -26,6 +26,9 @@ public class ZoneTests : GameTest
 		crash.player = scene.player;
 		crash.Effect = new GameObject("Explosion");
 		crash.fire = new GameObject("FireControls").AddComponent<fireContoller>();
+		scene.player.SendMessage("OnTriggerEnter", new GameObject("Sea").AddComponent<BoxCollider>());
+		Assert.Equal(0, GlobalScripts.Mode);
+		Assert.True(crash.fire.gameObject.activeSelf);
 		GameObject land = new GameObject("Land");
 		land.tag = "Land";
 		scene.player.SendMessage("OnTriggerEnter", land.AddComponent<BoxCollider>());
@@ -36,5 +39,24 @@ public class ZoneTests : GameTest
 		Assert.False(scene.player);
 		Engine.Frame(1f / 30f);
 		Assert.True(ui.Dead_Panel.activeSelf);
+	}
+
+	[Fact]
+	public void IslandTakesTheFlagOnceAndGivesItBackOnLeaving()
+	{
+		Collider dead = new GameObject("DeadCollider").AddComponent<BoxCollider>();
+		dead.tag = "DeadCollider";
+		GameObject first = new GameObject("Island1");
+		first.AddComponent<island>();
+		GameObject second = new GameObject("Island2");
+		second.AddComponent<island>();
+		first.SendMessage("OnTriggerEnter", dead);
+		Assert.True(GlobalScripts.island_flag);
+		Assert.False(GlobalScripts.Denstorny_flag);
+		second.SendMessage("OnTriggerEnter", dead);
+		second.SendMessage("OnTriggerExit", dead);
+		Assert.False(GlobalScripts.Denstorny_flag);
+		first.SendMessage("OnTriggerExit", dead);
+		Assert.True(GlobalScripts.Denstorny_flag);
 	}
 }
