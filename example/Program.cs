@@ -19,10 +19,10 @@ public static class Program
 		Console.WriteLine(ui.levelLabel.text + ": " + ui.uiLabel_other.text);
 		Console.WriteLine("Bullets " + ui.bulletLimitLabel.text + ", missiles " + ui.missileLimitLabel.text + ", targets " + GlobalScripts.LevelTargetCount);
 		int ring = 0;
+		GameObject[] endPanels = new GameObject[] { ui.Dead_Panel, ui.Succes_Panel, ui.LastCompleate_Panel };
 		for (int frame = 1; frame < 30 * 600; frame++)
 		{
 			Engine.Frame(1f / 30f);
-			GameObject[] endPanels = new GameObject[] { ui.Dead_Panel, ui.Succes_Panel, ui.LastCompleate_Panel };
 			GameObject endPanel = Array.Find(endPanels, p => p.activeSelf);
 			if (endPanel != null)
 			{
