@@ -240,8 +240,8 @@ public class GameUI : MonoBehaviour
 		}
 		player_healthbar.fillAmount = GlobalScripts.damage_player * 0.01f;
 		// Eases toward the remaining share of total enemy health, for example 150 of 3 enemies at
-		// 100 each fills to 0.5. With zero enemies the divisor is zero and the target is NaN.
-		enemy_healthbar.fillAmount = Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / (float)(GlobalScripts.initEnemyCount * 100), Time.deltaTime);
+		// 100 each fills to 0.5. With zero enemies the divisor is kept at 1, so the bar empties.
+		enemy_healthbar.fillAmount = Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / Mathf.Max((float)(GlobalScripts.initEnemyCount * 100), 1f), Time.deltaTime);
 		if (GlobalScripts.changGGFlag && !GlobalScripts.landingBoxFlag && (bool)double_collider)
 		{
 			double_collider.gameObject.SetActive(true);
@@ -351,9 +351,6 @@ public class GameUI : MonoBehaviour
 					Debug.Log ("*** Chartboost Interstitial() Called  ");
 				}
 				Succes_Panel.gameObject.SetActive(true);
-				// The index is advanced here, before Next_Level saves it as the highest unlocked
-				// level.
-				GlobalScripts.CurrLevelIndex++;
 			}
 			if (GlobalScripts.soundBool)
 			{
@@ -461,6 +458,8 @@ public class GameUI : MonoBehaviour
 		GlobalScripts.Mode = 0;
 		Succes_Panel.SetActive(false);
 		Application.LoadLevel("AllLevels");
+		// The index is advanced here, not on success, so Replay_Button keeps the same level.
+		GlobalScripts.CurrLevelIndex++;
 		if (GlobalScripts.CurrLevelIndex > PlayerPrefs.GetInt("level_num"))
 		{
 			PlayerPrefs.SetInt("level_num", GlobalScripts.CurrLevelIndex);

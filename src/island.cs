@@ -6,7 +6,7 @@ public class island : MonoBehaviour
 
 	/// <summary>
 	/// On leaving any trigger, Denstorny_flag is restored to true only if this island consumed it
-	/// on entry.
+	/// on entry, and only once for each time it was consumed.
 	/// </summary>
 	private void OnTriggerEnter(Collider other)
 	{
@@ -23,6 +23,10 @@ public class island : MonoBehaviour
 
 	private void OnTriggerExit(Collider other)
 	{
-		GlobalScripts.Denstorny_flag = col;
+		if (col)
+		{
+			GlobalScripts.Denstorny_flag = true;
+			col = false;
+		}
 	}
 }

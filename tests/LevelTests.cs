@@ -139,14 +139,15 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void SuccessAdvancesTheLevelAndNextLevelKeepsTheHighest()
+	public void SuccessKeepsTheLevelForReplayAndNextLevelAdvancesAndKeepsTheHighest()
 	{
 		StartLevel(1);
 		GlobalScripts.Levelsuccesflag = true;
 		Engine.Frame(1f / 30f);
 		Assert.True(ui.Succes_Panel.activeSelf);
-		Assert.Equal(2, GlobalScripts.CurrLevelIndex);
 		Assert.Equal(0, MoPubAds.adsShown);
+		ui.Replay_Button();
+		Assert.Equal(1, GlobalScripts.CurrLevelIndex);
 		ui.Next_Level();
 		Assert.Equal("AllLevels", Application.loadedLevelName);
 		Assert.Equal(2, PlayerPrefs.GetInt("level_num"));

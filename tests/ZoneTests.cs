@@ -50,6 +50,8 @@ public class ZoneTests : GameTest
 		first.AddComponent<island>();
 		GameObject second = new GameObject("Island2");
 		second.AddComponent<island>();
+		second.SendMessage("OnTriggerExit", dead);
+		Assert.True(GlobalScripts.Denstorny_flag);
 		first.SendMessage("OnTriggerEnter", dead);
 		Assert.True(GlobalScripts.island_flag);
 		Assert.False(GlobalScripts.Denstorny_flag);
@@ -58,5 +60,8 @@ public class ZoneTests : GameTest
 		Assert.False(GlobalScripts.Denstorny_flag);
 		first.SendMessage("OnTriggerExit", dead);
 		Assert.True(GlobalScripts.Denstorny_flag);
+		second.SendMessage("OnTriggerEnter", dead);
+		first.SendMessage("OnTriggerExit", dead);
+		Assert.False(GlobalScripts.Denstorny_flag);
 	}
 }
