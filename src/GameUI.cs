@@ -416,7 +416,8 @@ public class GameUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Undoes the pause state: mode 0, timeScale back to 1, HUD panels shown again.
+	/// Undoes the pause state: mode 0, player controls on, timeScale back to 1, HUD panels shown
+	/// again.
 	/// </summary>
 	public void Resume_Button()
 	{
@@ -430,6 +431,10 @@ public class GameUI : MonoBehaviour
 		enemyIndicator.IndiCatDontShowFlag = true;
 		GlobalScripts.inShowFlag = true;
 		GlobalScripts.Mode = 0;
+		if ((bool)(UnityEngine.Object)play)
+		{
+			play.Active = true;
+		}
 		Time.timeScale = 1f;
 		radarSystem.SetActive(true);
 		Pause_Panel.SetActive(false);

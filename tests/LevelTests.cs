@@ -96,6 +96,7 @@ public class LevelTests : GameTest
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(0, GlobalScripts.Mode);
+		Assert.True(scene.player.GetComponent<PlayerController>().Active);
 	}
 
 	[Fact]
