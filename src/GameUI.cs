@@ -204,7 +204,7 @@ public class GameUI : MonoBehaviour
 		string text = "00:00:00";
 		int num = (int)sec / 60;
 		int num2 = (int)sec - num * 60;
-		int num3 = (int)((sec - (float)((int)sec)) * 100f);
+		int num3 = (int)((sec - (int)sec) * 100f);
 		string text2 = num3.ToString();
 		if (num3 < 10)
 		{
@@ -241,12 +241,12 @@ public class GameUI : MonoBehaviour
 		player_healthbar.fillAmount = GlobalScripts.damage_player * 0.01f;
 		// Eases toward the remaining share of total enemy health, for example 150 of 3 enemies at
 		// 100 each fills to 0.5. With zero enemies the divisor is kept at 1, so the bar empties.
-		enemy_healthbar.fillAmount = Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / Mathf.Max((float)(GlobalScripts.initEnemyCount * 100), 1f), Time.deltaTime);
-		if (GlobalScripts.changGGFlag && !GlobalScripts.landingBoxFlag && (bool)double_collider)
+		enemy_healthbar.fillAmount = Mathf.Lerp(enemy_healthbar.fillAmount, GlobalScripts.currEnemyHealth / Mathf.Max(GlobalScripts.initEnemyCount * 100, 1f), Time.deltaTime);
+		if (GlobalScripts.changGGFlag && !GlobalScripts.landingBoxFlag && double_collider)
 		{
 			double_collider.gameObject.SetActive(true);
 		}
-		if (GlobalScripts.landingBoxFlag && (bool)double_collider)
+		if (GlobalScripts.landingBoxFlag && double_collider)
 		{
 			double_collider.gameObject.SetActive(false);
 		}
@@ -256,7 +256,7 @@ public class GameUI : MonoBehaviour
 			parkking_down.gameObject.SetActive(true);
 		}
 		// On level index 3 the time-up failure fires 2 seconds early while targets remain.
-		if (GlobalScripts.CurrLevelIndex == 3 && (bool)(UnityEngine.Object)playerFlighter && timeLimit[GlobalScripts.CurrLevelIndex] <= 2f && GlobalScripts.LevelTargetCount > 0 && !isWinShow)
+		if (GlobalScripts.CurrLevelIndex == 3 && playerFlighter && timeLimit[GlobalScripts.CurrLevelIndex] <= 2f && GlobalScripts.LevelTargetCount > 0 && !isWinShow)
 		{
 			GlobalScripts.failedText = "Time is up";
 			GlobalScripts.Mode = 1;
@@ -290,7 +290,7 @@ public class GameUI : MonoBehaviour
 			{
 				AudioListener.volume = 0f;
 			}
-			if ((bool)(UnityEngine.Object)play)
+			if (play)
 			{
 				play.Active = false;
 			}
@@ -323,7 +323,7 @@ public class GameUI : MonoBehaviour
 		if (GlobalScripts.Levelsuccesflag && !isWinShow)
 		{
 			isWinShow = true;
-			if ((bool)(UnityEngine.Object)play)
+			if (play)
 			{
 				play.Active = false;
 			}
@@ -431,7 +431,7 @@ public class GameUI : MonoBehaviour
 		enemyIndicator.IndiCatDontShowFlag = true;
 		GlobalScripts.inShowFlag = true;
 		GlobalScripts.Mode = 0;
-		if ((bool)(UnityEngine.Object)play)
+		if (play)
 		{
 			play.Active = true;
 		}
@@ -641,7 +641,7 @@ public class GameUI : MonoBehaviour
 		sprite_logo.gameObject.SetActive(false);
 		Speed_Panel.SetActive(true);
 		pauseButton.SetActive(true);
-		if ((bool)(UnityEngine.Object)radarSystem)
+		if (radarSystem)
 		{
 			radarSystem.SetActive(true);
 		}
@@ -652,7 +652,7 @@ public class GameUI : MonoBehaviour
 	public void TypeSoundStop()
 	{
 		otherAudioSource.Stop();
-		if ((bool)(UnityEngine.Object)typeListener)
+		if (typeListener)
 		{
 			typeListener.SetActive(false);
 		}
@@ -661,7 +661,7 @@ public class GameUI : MonoBehaviour
 	public void onOilButtonClick()
 	{
 		feulButton.normalSprite = "fuel1";
-		((BoxCollider)((Component)feulButton).gameObject.GetComponent<BoxCollider>()).enabled=false;
+		feulButton.GetComponent<BoxCollider>().enabled = false;
 		// Slows the refuel cylinder animation to one tenth of normal speed for the current level.
 		cylinder[GlobalScripts.CurrLevelIndex].animation["Take 001"].speed = 0.1f;
 		cylinder[GlobalScripts.CurrLevelIndex].animation.Play();

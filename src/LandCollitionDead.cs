@@ -11,7 +11,7 @@ public class LandCollitionDead : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		if (((Component)((Component)other).collider).tag == "Land" || ((Component)((Component)other).collider).tag == "landdingBox")
+		if (other.collider.tag == "Land" || other.collider.tag == "landdingBox")
 		{
 			Dead();
 		}

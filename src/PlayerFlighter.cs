@@ -8,8 +8,7 @@ public class PlayerFlighter : MonoBehaviour
 
 	private void Start()
 	{
-		GameObject gameObject = GameObject.Find("GameUIManager");
-		gameLogic = ((Component)gameObject.transform).GetComponent<GameUI>();
+		gameLogic = GameObject.Find("GameUIManager").GetComponent<GameUI>();
 	}
 
 	private void Update()

@@ -11,19 +11,19 @@ public class RingCollision : MonoBehaviour
 	private void Start()
 	{
 		gameControl = GameObject.Find("GameUIManager");
-		gameLogic = ((Component)gameControl.transform).GetComponent<GameUI>();
+		gameLogic = gameControl.GetComponent<GameUI>();
 	}
 
 	private void OnTriggerEnter(Collider other)
 	{
 		// Only the object tagged "Player" counts; a ring is scored only while it is the active,
 		// signing ring.
-		if (((Component)other).gameObject.tag != "Player")
+		if (other.gameObject.tag != "Player")
 		{
 			return;
 		}
-		RingData ringData = ((Component)ring.transform).GetComponent<RingData>();
-		RingSign ringSign = ((Component)ring.transform).GetComponent<RingSign>();
+		RingData ringData = ring.GetComponent<RingData>();
+		RingSign ringSign = ring.GetComponent<RingSign>();
 		if (ringSign.signing)
 		{
 			ringSign.signing = false;
@@ -33,7 +33,7 @@ public class RingCollision : MonoBehaviour
 			// ring.
 			if (ringData.nextRing != null)
 			{
-				RingSign ringSign2 = ((Component)ringData.nextRing.transform).GetComponent<RingSign>();
+				RingSign ringSign2 = ringData.nextRing.GetComponent<RingSign>();
 				ringSign2.ringState = 1;
 				ringSign2.signing = true;
 			}

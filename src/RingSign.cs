@@ -27,8 +27,7 @@ public class RingSign : MonoBehaviour
 			color.a = 0f;
 			indicator.renderer.material.color = color;
 		}
-		GameObject gameObject = GameObject.Find("GameUIManager");
-		gameLogic = ((Component)gameObject.transform).GetComponent<GameUI>();
+		gameLogic = GameObject.Find("GameUIManager").GetComponent<GameUI>();
 	}
 
 	private void Update()

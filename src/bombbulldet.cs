@@ -18,7 +18,7 @@ public class bombbulldet : MonoBehaviour
 		if (base.transform.position.y > 0f)
 		{
 			// AraPosY is lerped toward 0 but never applied to the position.
-			AraPosY = Mathf.Lerp(AraPosY, 0f, Time.deltaTime * (float)UnityEngine.Random.Range(50, 100));
+			AraPosY = Mathf.Lerp(AraPosY, 0f, Time.deltaTime * UnityEngine.Random.Range(50, 100));
 			base.transform.Translate(base.transform.forward * Time.deltaTime * 30f, Space.World);
 		}
 	}

@@ -10,7 +10,7 @@ public class island : MonoBehaviour
 	/// </summary>
 	private void OnTriggerEnter(Collider other)
 	{
-		if (((Component)other).gameObject.tag == "DeadCollider")
+		if (other.gameObject.tag == "DeadCollider")
 		{
 			GlobalScripts.island_flag = true;
 			if (GlobalScripts.Denstorny_flag)
