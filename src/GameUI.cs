@@ -201,26 +201,25 @@ public class GameUI : MonoBehaviour
 	/// </summary>
 	private string GetTimeString(float sec)
 	{
-		string text = "00:00:00";
-		int num = (int)sec / 60;
-		int num2 = (int)sec - num * 60;
-		int num3 = (int)((sec - (int)sec) * 100f);
-		string text2 = num3.ToString();
-		if (num3 < 10)
+		int minutes = (int)sec / 60;
+		int seconds = (int)sec - minutes * 60;
+		int hundredths = (int)((sec - (int)sec) * 100f);
+		string hundredthsText = hundredths.ToString();
+		if (hundredths < 10)
 		{
-			text2 = "0" + num3;
+			hundredthsText = "0" + hundredths;
 		}
-		string text3 = num2.ToString();
-		if (num2 < 10)
+		string secondsText = seconds.ToString();
+		if (seconds < 10)
 		{
-			text3 = "0" + num2;
+			secondsText = "0" + seconds;
 		}
-		string text4 = num.ToString();
-		if (num < 10)
+		string minutesText = minutes.ToString();
+		if (minutes < 10)
 		{
-			text4 = "0" + num;
+			minutesText = "0" + minutes;
 		}
-		text = text4 + ":" + text3;
+		string text = minutesText + ":" + secondsText;
 		timeUILabel.text = text;
 		return text;
 	}
@@ -230,7 +229,7 @@ public class GameUI : MonoBehaviour
 		KeyboardInput();
 		// While the game is in its ready state, Logo_time counts down from 20 seconds, then
 		// GamePlay is called every frame until the state changes.
-		if ((int)GlobalScripts.gameState == 0)
+		if (GlobalScripts.gameState == GlobalScripts.GameState.GameReady)
 		{
 			if (Logo_time < 0f)
 			{

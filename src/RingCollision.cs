@@ -33,9 +33,9 @@ public class RingCollision : MonoBehaviour
 			// ring.
 			if (ringData.nextRing != null)
 			{
-				RingSign ringSign2 = ringData.nextRing.GetComponent<RingSign>();
-				ringSign2.ringState = 1;
-				ringSign2.signing = true;
+				RingSign nextRingSign = ringData.nextRing.GetComponent<RingSign>();
+				nextRingSign.ringState = 1;
+				nextRingSign.signing = true;
 			}
 			GlobalScripts.LevelTargetCount--;
 			// The end ring lowers the target count but plays no pass sound and does not lower

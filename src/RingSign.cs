@@ -57,9 +57,9 @@ public class RingSign : MonoBehaviour
 			{
 				if (indicator != null)
 				{
-					Color color2 = indicator.renderer.material.color;
-					color2.a = 0f;
-					indicator.renderer.material.color = color2;
+					Color color = indicator.renderer.material.color;
+					color.a = 0f;
+					indicator.renderer.material.color = color;
 				}
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
