@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -183,10 +182,8 @@ public class GameUI : MonoBehaviour
 		GlobalScripts.weapOkLocked = false;
 		GlobalScripts.focusShowflag = false;
 		GlobalScripts.Levelsuccesflag = false;
-		GlobalScripts.Levelsuccesflag = false;
 		GlobalScripts.LanddingSuccesFlag = false;
 		GlobalScripts.landdingfindFlag = false;
-		GameManager gameManager = (GameManager)UnityEngine.Object.FindObjectOfType(typeof(GameManager));
 		play = (PlayerController)UnityEngine.Object.FindObjectOfType(typeof(PlayerController));
 		flsystem = (FlightSystem)UnityEngine.Object.FindObjectOfType(typeof(FlightSystem));
 		enemyIndicator.IndiCatDontShowFlag = true;

@@ -5,10 +5,6 @@ public class FlightSystem : MonoBehaviour
 {
 }
 
-public class GameManager : MonoBehaviour
-{
-}
-
 public class PlayerController : MonoBehaviour
 {
 	public bool Active = true;
